@@ -9,7 +9,7 @@ namespace UrunYonetimKutuphanesi
 {
     [ServiceContract(
         Name="UrunYonetimServisi",
-        Namespace="http://www.ornekservis.example/UrunYonetimServisi",
+        Namespace="http://www.shopservice.example/UrunYonetimServisi",
         SessionMode=SessionMode.Required)]
     public interface IUrunYonetici
     {
